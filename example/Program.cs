@@ -32,6 +32,9 @@ static class Program {
 		Click(select, "no button", 400, 400);
 		Click(select, "nxt, 5 off", 600, 140);
 		Click(select, "nxt, 10 off", 600, 340);
+		Click(select, "nxt", 600, 140);
+		Click(select, "nxt", 600, 140);
+		Click(select, "prev", 200, 140);
 
 		Console.WriteLine("== loading");
 		Scenes.Load("level1");

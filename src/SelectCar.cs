@@ -65,7 +65,6 @@ public class SelectCar : MonoBehaviour {
 				{
 						
 						clickCount++;
-						clickCount=1;
 						
 						iTween.MoveTo(Bikes, iTween.Hash("x", clickCount*-increase, "time", 0.5f));
 				}
@@ -78,7 +77,7 @@ public class SelectCar : MonoBehaviour {
 						}
 						else
 						{
-							iTween.MoveTo(Bikes, iTween.Hash("x", Bikes.transform.position.x-increase, "time", 0.1));
+							iTween.MoveTo(Bikes, iTween.Hash("x", clickCount*-increase, "time", 0.1));
 						}
 				}
 
@@ -124,8 +123,7 @@ public class SelectCar : MonoBehaviour {
 				
 				else
 				{
-					// This step is relative to the current x rather than computed from clickCount.
-					iTween.MoveTo(Bikes, iTween.Hash("x", Bikes.transform.position.x+increase, "time", 0.5f));
+					iTween.MoveTo(Bikes, iTween.Hash("x", clickCount*-increase, "time", 0.5f));
 				}
 			}
 		}

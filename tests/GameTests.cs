@@ -104,16 +104,27 @@ public class GameTests {
 		Click(400, 400, 1);
 		Click(720, 215, 2);
 		Click(720, 215, 3);
-		Click(720, 215, 4);
-		Click(720, 215, 4);
+		// Prev steps from the page, not from where the row stands mid-move.
+		Input.Click(75, 215);
+		Scenes.Play(1);
+		Click(75, 215, 1);
 	}
 
 	[Fact]
-	public void TruckSelectArrowsReachSevenUnits () {
+	public void TruckSelectArrowsWithinSevenUnits () {
 		trucks = Scenes.Select().Bikes;
 		Scenes.Solid("nxt", 2, 1);
 		Click(600, 340, 0);
+		Click(720, 215, 1);
+		Click(720, 215, 2);
+		Click(200, 140, 1);
+		Click(200, 140, 0);
 		Click(600, 140, 1);
+		Click(600, 140, 2);
+		Click(600, 140, 3);
+		Click(600, 140, 4);
+		// The GUI next button is gone from page 4.
+		Click(720, 215, 4);
 	}
 
 	[Fact]
