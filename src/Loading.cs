@@ -27,6 +27,7 @@ public class Loading : MonoBehaviour {
 	private GUITexture loadingtext;
 	// Update is called once per frame
 	private float min;
+	bool loading;
 	void Update () {
 		
 		// Turns 100 degrees per second, independent of frame rate.
@@ -40,8 +41,9 @@ public class Loading : MonoBehaviour {
 		}
 		
 		// Progress reaches 1 only once the level has fully streamed in.
-		if(Application.GetStreamProgressForLevel(levelName)==1)
+		if(!loading && Application.GetStreamProgressForLevel(levelName)==1)
 		{
+			loading=true;
 			StartCoroutine(wait());
 			
 		}

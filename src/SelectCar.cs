@@ -68,7 +68,7 @@ public class SelectCar : MonoBehaviour {
 						
 						iTween.MoveTo(Bikes, iTween.Hash("x", clickCount*-increase, "time", 0.5f));
 				}
-				if(hit.transform.name=="prev")
+				if(hit.transform.name=="prev" && clickCount>0)
 				{
 						clickCount--;
 						if(clickCount<1)

@@ -119,6 +119,7 @@ public class GameTests {
 		Click(720, 215, 2);
 		Click(200, 140, 1);
 		Click(200, 140, 0);
+		Click(200, 140, 0);
 		Click(600, 140, 1);
 		Click(600, 140, 2);
 		Click(600, 140, 3);
