@@ -33,9 +33,7 @@ public class Loading : MonoBehaviour {
 		// Turns 100 degrees per second, independent of frame rate.
 		angle += 100 * Time.deltaTime;
 		
-		float temp = Application.GetStreamProgressForLevel(levelName);
-		
-		if(min<=temp)
+		if(min<=Application.GetStreamProgressForLevel(levelName))
 		{
 			min++;
 		}
