@@ -61,7 +61,7 @@ public class SelectCar : MonoBehaviour {
 			// Only colliders within 7 units of the camera react to clicks.
 			if(Physics.Raycast(ray,out hit,7))
 			{
-				if(hit.transform.name=="nxt" && clickCount<7)
+				if(hit.transform.name=="nxt" && clickCount<totalBikes)
 				{
 						
 						clickCount++;
